@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using PicCommDll;
 using Xunit;
 
@@ -40,6 +42,21 @@ namespace PicCommDll.Tests
         protected static string Data(string name)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData", name);
+        }
+
+        /// <summary>
+        /// Raises a control's event through its protected On... method, as a key press, a
+        /// click or a scroll would, so that the handlers the program joined to it run.
+        /// </summary>
+        protected static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { e });
+        }
+
+        protected static T Find<T>(Control window, string name) where T : Control
+        {
+            return (T)window.Controls.Find(name, true)[0];
         }
 
         public virtual void Dispose()

@@ -47,12 +47,11 @@ namespace PicCommDll {
             return SFR;
         }
         /// <summary>
-        /// Throws KeyNotFoundException when the name or address is absent, or an index error when
-        /// the bit number is out of range.
+        /// BitNames is keyed by register name. Throws KeyNotFoundException when the name has no
+        /// bit names, or an index error when the bit number is out of range.
         /// </summary>
         public static string BitNumToSFRBitNames(string sSFR, int iBitNum) {
-            string sAddr = SFRs[sSFR];
-            return BitNames[sAddr][iBitNum];
+            return BitNames[sSFR][iBitNum];
         }
 
         public static bool SFRNameToAddr(string SFRName, out string SFRAddr) {
