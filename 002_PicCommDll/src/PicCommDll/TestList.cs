@@ -550,9 +550,7 @@ namespace PicCommDll
             switch (PT.Mode)
             {
                 case PicTest.Modes.Break:
-                    // The result of SendBreak is tested without '!', so a true result is the case
-                    // recorded as a failure here.
-                    if (SP.SendBreak(long.Parse(PT.SFRValue)))
+                    if (!SP.SendBreak(long.Parse(PT.SFRValue)))
                     {
                         ErrorMsg = SP.ErrorMsg;
                         Ok = false;
