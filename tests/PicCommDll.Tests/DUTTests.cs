@@ -6,7 +6,7 @@ namespace PicCommDll.Tests
 {
     public class DUTTests : Link
     {
-        static int Read(string address)
+        static int ReadValue(string address)
         {
             int value;
             Assert.True(Pic.ReadDUT(address, out value), Pic.ErrorMsg);
@@ -18,15 +18,15 @@ namespace PicCommDll.Tests
         {
             Open();
             Assert.True(Pic.WriteDUT("021", "F0"));
-            Assert.Equal(0xF0, Read("021"));
+            Assert.Equal(0xF0, ReadValue("021"));
             Assert.True(Pic.OrDUT("021", 0x0C));
-            Assert.Equal(0xFC, Read("021"));
+            Assert.Equal(0xFC, ReadValue("021"));
             Assert.True(Pic.AndDUT("021", "3C"));
-            Assert.Equal(0x3C, Read("021"));
+            Assert.Equal(0x3C, ReadValue("021"));
             Assert.True(Pic.XorDUT("021", "F"));
-            Assert.Equal(0x33, Read("021"));
+            Assert.Equal(0x33, ReadValue("021"));
             Assert.True(Pic.AddDUT("021", 0xCE));
-            Assert.Equal(0x01, Read("021"));
+            Assert.Equal(0x01, ReadValue("021"));
             Assert.EndsWith("A021|0C\nA021\nA021&3C\nA021\nA021^0F\nA021\nA021+CE\nA021\n", Log);
         }
 

@@ -34,6 +34,13 @@ namespace PicCommDll.Tests
             Assert.True(Pic.OpenCommPort("9600", Port), Pic.ErrorMsg);
         }
 
+        protected static string Read(string address)
+        {
+            string value;
+            Assert.True(Pic.ReadDUT(address, out value), Pic.ErrorMsg);
+            return value;
+        }
+
         protected static string Log
         {
             get { return File.ReadAllText(Environment.GetEnvironmentVariable("PIC_LOG")); }

@@ -43,13 +43,6 @@ namespace PicCommDll.Tests
             cb.SelectedIndex = cb.Items.IndexOf(name);
         }
 
-        static string Read(string address)
-        {
-            string value;
-            Assert.True(Pic.ReadDUT(address, out value), Pic.ErrorMsg);
-            return value;
-        }
-
         public override void Dispose()
         {
             if (Window != null) Window.Close();

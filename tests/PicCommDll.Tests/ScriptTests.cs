@@ -6,13 +6,6 @@ namespace PicCommDll.Tests
 {
     public class ScriptTests : Link
     {
-        static string Read(string address)
-        {
-            string value;
-            Assert.True(Pic.ReadDUT(address, out value), Pic.ErrorMsg);
-            return value;
-        }
-
         [Fact]
         public void LoadsListsAndRunsAScriptFile()
         {
