@@ -64,8 +64,9 @@ namespace PicCommDll.Tests
             Assert.Equal("RA5", SFRList.BitNames["PORTA"][5]);
             Assert.Equal("Z", SFRList.BitNumToSFRBitNames("STATUS", 2));
 
-            frmPicMcuComm.LoadDictionary(Data("missing.inc"));
-            Assert.False(SFRList.IsLoaded);
+            Assert.False(frmPicMcuComm.LoadDictionary(Data("missing.inc")));
+            Assert.True(SFRList.IsLoaded);
+            Assert.Equal("003", SFRList.SFRs["STATUS"]);
             Assert.StartsWith("Could not open", SFRList.ErrorMsg);
             frmPicMcuComm.LoadDictionary(Data("device.map"));
             Assert.False(SFRList.IsLoaded);
@@ -195,6 +196,10 @@ namespace PicCommDll.Tests
             Assert.Equal("020", SFRList.SFRs["counter"]);
             Assert.Equal("0A1", SFRList.SFRs["tickflag"]);
             Assert.False(SFRList.SFRs.ContainsKey("start"));
+            Assert.Contains("tickflag", Get<ComboBox>("cbxName1").Items.Cast<string>());
+            ToolStripMenuItem file = (ToolStripMenuItem)Window.MainMenuStrip.Items["mnuFile"];
+            file.DropDownItems["mnuRecentMap"].PerformClick();
+            Assert.Equal("020", SFRList.SFRs["counter"]);
             Assert.Contains("tickflag", Get<ComboBox>("cbxName1").Items.Cast<string>());
         }
 

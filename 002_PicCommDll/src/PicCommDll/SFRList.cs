@@ -119,9 +119,8 @@ namespace PicCommDll {
                     sAddr = sAddr.TrimStart("0x".ToCharArray());
                     ushort Addr = MyStrings.HexToInt(sAddr);
                     // Addresses are stored as three hex digits, for example 0x20 becomes
-                    // IntToHex(32, 3). Adding a label that already exists throws, and the reader
-                    // is then left open.
-                    SFRs.Add(label, MyStrings.IntToHex(Addr, 3));
+                    // IntToHex(32, 3). A label that already exists takes the map's address.
+                    SFRs[label] = MyStrings.IntToHex(Addr, 3);
                 }
             }
             Map.Close();

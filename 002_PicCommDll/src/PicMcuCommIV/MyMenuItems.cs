@@ -42,8 +42,8 @@ namespace PicMcuCommIV
         {
             // Loads the chosen file's register dictionary, then lets the form rebuild for the new
             // set.
-            frmPicMcuComm.LoadDictionary(MenuFile.FullName);
-            FormInstance.NewIncFileSetup();
+            if (frmPicMcuComm.LoadDictionary(MenuFile.FullName)) FormInstance.NewIncFileSetup();
+            else MessageBox.Show(PicCommDll.SFRList.ErrorMsg);
         }
 
         public string FileName

@@ -72,26 +72,27 @@ namespace PicMcuCommIV
         {
             string FileName = ChooseFile("Device include files (*.inc)|*.inc");
             if (FileName == "") return;
-            LoadDictionary(FileName);
-            FileMenu.FormInstance.NewIncFileSetup();
+            if (LoadDictionary(FileName)) FileMenu.FormInstance.NewIncFileSetup();
+            else MessageBox.Show(SFRList.ErrorMsg);
         }
 
         /// <summary>
         /// Reads an MPASM include file: each EQU before the first bit section header is a
         /// register (name -> three hex digits); in a "NAME Bits" section each EQU names bit 0 to
-        /// 7 of register NAME, the first name of a bit kept. On failure IsLoaded stays false and
-        /// SFRList.ErrorMsg says why.
+        /// 7 of register NAME, the first name of a bit kept. Returns false, with SFRList.ErrorMsg
+        /// saying why, when the file cannot be opened (the loaded file stays) or holds no register
+        /// (IsLoaded is then false).
         /// </summary>
-        public static void LoadDictionary(string FileName)
+        public static bool LoadDictionary(string FileName)
         {
             StreamReader Inc;
-            SFRList.IsLoaded = false;
             try { Inc = new StreamReader(FileName, true); }
             catch
             {
                 SFRList.ErrorMsg = "Could not open " + FileName;
-                return;
+                return false;
             }
+            SFRList.IsLoaded = false;
             SFRList.SFRListFile = new FileInfo(FileName);
             SFRList.SFRs.Clear();
             SFRList.BitNames.Clear();
@@ -129,9 +130,10 @@ namespace PicMcuCommIV
             if (SFRList.SFRs.Count == 0)
             {
                 SFRList.ErrorMsg = "No register found in " + FileName;
-                return;
+                return false;
             }
             SFRList.IsLoaded = true;
+            return true;
         }
 
         /// <summary>
