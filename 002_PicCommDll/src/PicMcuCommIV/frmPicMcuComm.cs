@@ -141,11 +141,6 @@ namespace PicMcuCommIV
         /// </summary>
         public void NewIncFileSetup()
         {
-            if (!SFRList.IsLoaded)
-            {
-                MessageBox.Show(SFRList.ErrorMsg);
-                return;
-            }
             foreach (PICRegister PR in Registers)
             {
                 PR.cbxList.FillCBox();
