@@ -95,7 +95,7 @@ namespace PicCommDll.Tests
             CLConfiguration clc2 = CLC("PIC16F1509", 1);
             Assert.Equal(new[] { 0x0A, 0x01, 0x00, 0x80, 0x25, 0x70, 0x81, 0xC2 },
                 new[] { clc2.GLS0, clc2.GLS1, clc2.GLS2, clc2.GLS3, clc2.SEL0, clc2.SEL1, clc2.POL, clc2.CON });
-            Assert.Equal("CLC2 drives the LED\r\nfrom two inputs", clc2.txtComments.Text);
+            Assert.Equal("CLC2 drives the LED\r\nfrom two inputs: LED = A & B", clc2.txtComments.Text);
 
             Designer.LoadIncFile(Data("clc_asm.inc"));
             CLConfiguration clc1 = CLC("PIC10F320", 0);

@@ -50,6 +50,7 @@ namespace PicCommDll.Tests
             Open();
             Assert.False(Pic.OpenCommPort("9600", Port));
             Assert.Equal("Serial Port is already open.", Pic.ErrorMsg);
+            Assert.False(new PicStuff.PICComm().OpenComm("9600", Port));
             Assert.True(Pic.IsOpen);
             Assert.False(Pic.WriteDUT("020", "100"));
             Assert.Equal("Value is greater than FF", Pic.ErrorMsg);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PicCommDll;
@@ -94,6 +95,18 @@ namespace PicCommDll.Tests
             Choose("cbxName2", "PORTA");
             Assert.Equal("00C", Get<TextBox>("tbAddr2").Text);
             Assert.Equal("3C", Get<TextBox>("tbData2").Text);
+        }
+
+        [Fact]
+        public void ArrowKeysMoveTheFocusAcrossTextAndComboBoxes()
+        {
+            Start(false);
+            TextBox box = Get<TextBox>("tbAddr1");
+            ComboBox names = Get<ComboBox>("cbxName1");
+            new ObjectFocusMovement(new List<object> { box, names });
+            box.Focus();
+            Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Down));
+            Assert.True(names.Focused);
         }
 
         [Fact]

@@ -40,11 +40,11 @@ namespace PicCommDll.Tests
             frmPicMcuComm.LoadDictionary(Data("device.inc"));
             Assert.False(scripts.LoadList(Data("missing.txt")));
             Assert.StartsWith("Could not open", scripts.ErrorMsg);
+            Assert.False(scripts.LoadList(Data("nosection.txt")));
+            Assert.Equal("Empty list", scripts.ErrorMsg);
             Assert.False(scripts.LoadList(Data("duplicate.txt")));
             Assert.Equal("Load Aborted. Duplicate test name:Twice", scripts.ErrorMsg);
             Assert.Empty(scripts.TESTs);
-            Assert.False(scripts.LoadList(Data("nosection.txt")));
-            Assert.Equal("Empty list", scripts.ErrorMsg);
 
             Assert.True(scripts.LoadList(Data("scripts.txt")));
             Pic.CloseCommPort();

@@ -147,8 +147,9 @@ namespace CLCDesignerII
             // in RestoreLogic, which writes to them.
             LoadINI();
             // This needs LoadINI to have run first. SelectedIndex 0 requires at least one device,
-            // and ChangeDevice requires that device to have at least one CLC.
-            FillDeviceList();
+            // and ChangeDevice requires that device to have at least one CLC. With no device read
+            // from the INI file, the form starts with empty lists.
+            if (Devices.Count > 0) FillDeviceList();
         }
 
 #region Event handlers
@@ -328,10 +329,11 @@ namespace CLCDesignerII
             */
  
             HomeDirectory = Application.StartupPath;
+            TextReader tr = null;
             try
             {
                 FileInfo InitFile = new FileInfo(HomeDirectory + "\\CLCDesigner.ini");
-                TextReader tr = InitFile.OpenText();
+                tr = InitFile.OpenText();
                 for (string Line = tr.ReadLine(); Line != null; Line = tr.ReadLine())
                 {
                     // Blank lines, lines starting with ';' and lines starting with a space are
@@ -409,6 +411,7 @@ namespace CLCDesignerII
             {
                 // Any failure while reading, including a missing file, lands here. Devices keeps
                 // whatever was added before the failure.
+                if (tr != null) tr.Close();
                 MessageBox.Show("CLCDesigner INI file fault", "Initialization Fault");
             }
         }
@@ -450,135 +453,142 @@ namespace CLCDesignerII
             IncFileDirectory = IncFile.DirectoryName;
             
             TextReader tr = IncFile.OpenText();
-            // Peek runs before any ReadLine, so this sees the first character of the file. Only
-            // the C and script savers start their header with "// ". An assembly file starts with
-            // "; " and takes the generic branch.
-            CheckPICmxFile = (tr.Peek() == 0x2F); // "/" symbol  assu Save PIC format
-            
-            for (line = tr.ReadLine(); line != null; line = tr.ReadLine())
+            // The reader is closed however the load ends, an exception included.
+            try
             {
-                // The scan stops at the first line containing "Device:", whether or not the device
-                // is known. Register parsing starts on the line after it.
-                if (line == "" || !line.Contains("Device:"))
-                    continue;
-                string[] Tokens = line.Split(":".ToCharArray());
-
-                sPartNo = Tokens[1].Trim();
-                if (!Devices.TryGetValue(sPartNo, out TempPD))
+                // Peek runs before any ReadLine, so this sees the first character of the file. Only
+                // the C and script savers start their header with "// ". An assembly file starts with
+                // "; " and takes the generic branch.
+                CheckPICmxFile = (tr.Peek() == 0x2F); // "/" symbol  assu Save PIC format
+            
+                for (line = tr.ReadLine(); line != null; line = tr.ReadLine())
                 {
-                    MessageBox.Show("Device " + sPartNo + " is not supported", "Code Load Error");
+                    // The scan stops at the first line containing "Device:", whether or not the device
+                    // is known. Register parsing starts on the line after it.
+                    if (line == "" || !line.Contains("Device:"))
+                        continue;
+                    string[] Tokens = line.Split(":".ToCharArray());
+
+                    sPartNo = Tokens[1].Trim();
+                    if (!Devices.TryGetValue(sPartNo, out TempPD))
+                    {
+                        MessageBox.Show("Device " + sPartNo + " is not supported", "Code Load Error");
+                        Abort = true;
+                    }
+                    break;
+                }  //lookup device
+
+                if(sPartNo==""&&!Abort)
+                {
+                    MessageBox.Show("No valid device found", "Code Load Error");
                     Abort = true;
                 }
-                break;
-            }  //lookup device
 
-            if(sPartNo==""&&!Abort)
-            {
-                MessageBox.Show("No valid device found", "Code Load Error");
-                Abort = true;
+                if (!Abort) // Load CLC format
+                {
+                    // TempPD refers to the same object held in Devices. Loading therefore replaces
+                    // that device's stored settings, not a copy.
+                    TempPD.Clear();
+                    // Abort stays true until at least one register line is applied. A file with a
+                    // valid device line but no register lines leaves the current view untouched.
+                    Abort = true;
+                    if (CheckPICmxFile)  // check for Save PIC format .inc file
+                    {
+                        for (line = tr.ReadLine(); line != null; line = tr.ReadLine())
+                        {
+                            if (line != "")
+                            {
+                                // Comment lines carry a doubled space after the marker, as written by
+                                // WriteComments. Substring(4) strips "//  " and Substring(3) strips ";
+                                // ". A comment line is never read as a register, even with an '='.
+                                if (line.Contains("//  "))
+                                {
+                                    if (Comment == "") { Comment = line.Substring(4); }
+                                    else { Comment += "\r\n" + line.Substring(4); }
+                                }
+                                else if (line.Contains("="))
+                                {
+                                    // The line splits on both '=' and 'x'. "\tCLC1GLS0 = 0x0A;" gives
+                                    // ["\tCLC1GLS0 ", " 0", "0A;"]. Token 2 is trimmed of spaces and
+                                    // ';' to give the hex digits "0A", which parse to 10.
+                                    string[] LnTokens = line.Split("=x".ToCharArray());
+                                    LnTokens[2] = LnTokens[2].Trim(" ;".ToCharArray());
+                                    k = Int32.Parse(LnTokens[2], System.Globalization.NumberStyles.AllowHexSpecifier);
+                                    LnTokens[0] = LnTokens[0].Trim();
+                                    // The first four characters are taken as the CLC name and the rest
+                                    // as the register name. So "CLC1POL" gives "CLC1" and "POL". The
+                                    // trailing space written after POL and CON is removed by the Trim
+                                    // above.
+                                    sCLC = LnTokens[0].Substring(0, 4);
+                                    sRegName = LnTokens[0].Substring(4);
+                                    // The CLC name in the file must match one listed for this device
+                                    // in the INI file.
+                                    int i = TempPD.CLCList.FindIndex(CLC => CLC.Name == sCLC);
+                                    TempPD.CLCList[i].SetRegValue(sRegName, k);
+                                    // Collected comment lines are attached to the CLC of the next
+                                    // register line and then reset. A CLC's comment therefore has to
+                                    // appear just before its first register.
+                                    if (Comment != "")
+                                    {
+                                        TempPD.CLCList[i].txtComments.Text = Comment;
+                                        Comment = new string("".ToCharArray());
+                                    }
+                                    Abort = false;
+                                }
+                            }
+                        }
+                    }
+                    else // Use generic CLC format
+                    {
+                        for (line = tr.ReadLine(); line != null; line = tr.ReadLine())
+                        {
+                            if (line != "")
+                            {
+                                if (line.Contains(";  "))
+                                {
+                                    if (Comment == "") { Comment = line.Substring(3); }
+                                    else { Comment += "\r\n" + line.Substring(3); }
+                                }
+
+                                if (line.Contains("movlw"))
+                                {
+                                    // "\tmovlw\tH'0A'" splits on the quote into ["\tmovlw\tH", "0A",
+                                    // ""]. k carries over to the next movwf line, so each movlw must
+                                    // come before its movwf.
+                                    string[] LnTokens = line.Split("'".ToCharArray());
+                                    LnTokens[1] = LnTokens[1].Trim();
+                                    k = Int32.Parse(LnTokens[1], System.Globalization.NumberStyles.AllowHexSpecifier);
+                                }
+                                if (line.Contains("movwf"))
+                                {
+                                    // "\tmovwf\tCLC1GLS0" splits on 'f' into ["\tmovw", "\tCLC1GLS0"].
+                                    // This only works while CLC and register names contain no
+                                    // lowercase 'f'. BANKSEL lines match neither keyword and are
+                                    // skipped.
+                                    string[] LnTokens = line.Split("f".ToCharArray());
+                                    LnTokens[1] = LnTokens[1].Trim();
+                                    sCLC = LnTokens[1].Substring(0, 4);
+                                    sRegName = LnTokens[1].Substring(4);
+
+                                    int i = TempPD.CLCList.FindIndex(CLC => CLC.Name == sCLC);
+                                    TempPD.CLCList[i].SetRegValue(sRegName, k);
+                                    if (Comment != "")
+                                    {
+                                        TempPD.CLCList[i].txtComments.Text = Comment;
+                                        Comment = new string("".ToCharArray());
+                                    }
+                                    Abort = false;
+                                }
+                            }
+
+                        }
+                    }
+                } // Close CLC find 
             }
-
-            if (!Abort) // Load CLC format
+            finally
             {
-                // TempPD refers to the same object held in Devices. Loading therefore replaces
-                // that device's stored settings, not a copy.
-                TempPD.Clear();
-                // Abort stays true until at least one register line is applied. A file with a
-                // valid device line but no register lines leaves the current view untouched.
-                Abort = true;
-                if (CheckPICmxFile)  // check for Save PIC format .inc file
-                {
-                    for (line = tr.ReadLine(); line != null; line = tr.ReadLine())
-                    {
-                        if (line != "")
-                        {
-                            // Comment lines carry a doubled space after the marker, as written by
-                            // WriteComments. Substring(4) strips "//  " and Substring(3) strips ";
-                            // ".
-                            if (line.Contains("//  "))
-                            {
-                                if (Comment == "") { Comment = line.Substring(4); }
-                                else { Comment += "\r\n" + line.Substring(4); }
-                            }
-                            if (line.Contains("="))
-                            {
-                                // The line splits on both '=' and 'x'. "\tCLC1GLS0 = 0x0A;" gives
-                                // ["\tCLC1GLS0 ", " 0", "0A;"]. Token 2 is trimmed of spaces and
-                                // ';' to give the hex digits "0A", which parse to 10.
-                                string[] LnTokens = line.Split("=x".ToCharArray());
-                                LnTokens[2] = LnTokens[2].Trim(" ;".ToCharArray());
-                                k = Int32.Parse(LnTokens[2], System.Globalization.NumberStyles.AllowHexSpecifier);
-                                LnTokens[0] = LnTokens[0].Trim();
-                                // The first four characters are taken as the CLC name and the rest
-                                // as the register name. So "CLC1POL" gives "CLC1" and "POL". The
-                                // trailing space written after POL and CON is removed by the Trim
-                                // above.
-                                sCLC = LnTokens[0].Substring(0, 4);
-                                sRegName = LnTokens[0].Substring(4);
-                                // The CLC name in the file must match one listed for this device
-                                // in the INI file.
-                                int i = TempPD.CLCList.FindIndex(CLC => CLC.Name == sCLC);
-                                TempPD.CLCList[i].SetRegValue(sRegName, k);
-                                // Collected comment lines are attached to the CLC of the next
-                                // register line and then reset. A CLC's comment therefore has to
-                                // appear just before its first register.
-                                if (Comment != "")
-                                {
-                                    TempPD.CLCList[i].txtComments.Text = Comment;
-                                    Comment = new string("".ToCharArray());
-                                }
-                                Abort = false;
-                            }
-                        }
-                    }
-                }
-                else // Use generic CLC format
-                {
-                    for (line = tr.ReadLine(); line != null; line = tr.ReadLine())
-                    {
-                        if (line != "")
-                        {
-                            if (line.Contains(";  "))
-                            {
-                                if (Comment == "") { Comment = line.Substring(3); }
-                                else { Comment += "\r\n" + line.Substring(3); }
-                            }
-
-                            if (line.Contains("movlw"))
-                            {
-                                // "\tmovlw\tH'0A'" splits on the quote into ["\tmovlw\tH", "0A",
-                                // ""]. k carries over to the next movwf line, so each movlw must
-                                // come before its movwf.
-                                string[] LnTokens = line.Split("'".ToCharArray());
-                                LnTokens[1] = LnTokens[1].Trim();
-                                k = Int32.Parse(LnTokens[1], System.Globalization.NumberStyles.AllowHexSpecifier);
-                            }
-                            if (line.Contains("movwf"))
-                            {
-                                // "\tmovwf\tCLC1GLS0" splits on 'f' into ["\tmovw", "\tCLC1GLS0"].
-                                // This only works while CLC and register names contain no
-                                // lowercase 'f'. BANKSEL lines match neither keyword and are
-                                // skipped.
-                                string[] LnTokens = line.Split("f".ToCharArray());
-                                LnTokens[1] = LnTokens[1].Trim();
-                                sCLC = LnTokens[1].Substring(0, 4);
-                                sRegName = LnTokens[1].Substring(4);
-
-                                int i = TempPD.CLCList.FindIndex(CLC => CLC.Name == sCLC);
-                                TempPD.CLCList[i].SetRegValue(sRegName, k);
-                                if (Comment != "")
-                                {
-                                    TempPD.CLCList[i].txtComments.Text = Comment;
-                                    Comment = new string("".ToCharArray());
-                                }
-                                Abort = false;
-                            }
-                        }
-
-                    }
-                }
-            } // Close CLC find 
-            tr.Close();  
+                tr.Close();
+            }
            
             if(!Abort)
             {

@@ -54,7 +54,7 @@ namespace CLCDesignerII
             // neighbouring bits of the register; e.g. BitValue 5 at location 2 with size 1 gives
             // 0x14, not 0x04.
             get { return BitValue << _Location; }
-            set { BitValue = value; }
+            set { BitValue = (value >> _Location) & Mask; }
         }
 
         /// <summary>

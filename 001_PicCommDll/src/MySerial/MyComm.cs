@@ -25,20 +25,22 @@ namespace MySerial
     }
     public bool OpenComm()
     {
-      SPort.ReadBufferSize = 100;
-      SPort.WriteBufferSize = 100;
-      SPort.BaudRate = Int32.Parse(_BaudRate);
-      SPort.PortName = _CommPort;
-      SPort.WriteTimeout = 600;
-      SPort.ReadTimeout = 600;
-      SPort.Parity = Parity.None;
-      SPort.RtsEnable = false;
-      SPort.DtrEnable = false;
-
-      SPort.StopBits = StopBits.One;
-      SPort.DataBits = 8;
+      // The settings are inside the try: on a port that is already open the first one throws,
+      // and the call returns false with the port left as it was.
       try
       {
+        SPort.ReadBufferSize = 100;
+        SPort.WriteBufferSize = 100;
+        SPort.BaudRate = Int32.Parse(_BaudRate);
+        SPort.PortName = _CommPort;
+        SPort.WriteTimeout = 600;
+        SPort.ReadTimeout = 600;
+        SPort.Parity = Parity.None;
+        SPort.RtsEnable = false;
+        SPort.DtrEnable = false;
+
+        SPort.StopBits = StopBits.One;
+        SPort.DataBits = 8;
         SPort.Open();
       }
       catch (Exception e)
@@ -230,7 +232,8 @@ namespace MySerial
         B = (byte)C;
         if (!SendChar(B))
         {
-          break;
+          // The send error text is kept in ErrorMsg.
+          return false;
         }
       }
       // The device acknowledges a command with '>'; anything else, or a timeout, counts as

@@ -58,9 +58,17 @@ namespace PicCommDll
       if (!SP1.Calibrate(CalChar))
       {
         ErrorMsg = "Serial port did not accept first calibration character.";
+        SP1.CloseComm();
         return false;
       }
-      return RefreshAutoBaud();
+      // A port that fails the calibration or the test string is closed again, so a retry can
+      // open it.
+      if (!RefreshAutoBaud())
+      {
+        SP1.CloseComm();
+        return false;
+      }
+      return true;
     }
     /// <summary>
     /// Order matters: calibrate, break, calibrate again, then Test, which also decides whether the
@@ -146,6 +154,7 @@ namespace PicCommDll
             list.Add((string)RK.GetValue(SK));
           }
         }
+        RK.Close();
       }
       PortNames = new string[list.Count];
       list.CopyTo(PortNames);

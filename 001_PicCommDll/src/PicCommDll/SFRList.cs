@@ -121,9 +121,11 @@ namespace PicCommDll
                 // "0x0F80" becomes "F80", which is stored padded to three digits as "F80".
                 SSFRAddr = SSFRAddr.TrimStart("0x".ToCharArray());
                 uSFRAddr = ZennoNex.MyStrings.HexToInt(SSFRAddr);
-                SFRs.Add(SSFR, ZennoNex.MyStrings.IntToHex(uSFRAddr, 3));
+                // A label that already exists takes the map's address.
+                SFRs[SSFR] = ZennoNex.MyStrings.IntToHex(uSFRAddr, 3);
             }
         }
+        sr.Close();
         return true;
     }
   }

@@ -47,169 +47,179 @@ namespace PicCommDll
       // place.
       TESTs.Clear();
       IsLoaded = false;
+      // Steps before the first [section] go into this queue, which is never stored.
+      TestQueue = new Script();
 
-      string S;
-      string sTestName = "";
-      while (true)
+      // The reader is closed however the load ends, an exception included.
+      try
       {
-        if (sr.EndOfStream)
-          break;
-
-        S = sr.ReadLine();
-        if (S == "")
-          continue;
-
-        if (S.Contains("//"))
+        string S;
+        string sTestName = "";
+        while (true)
         {
-          // Comment lines before the first [section] are ignored, because TestQueue does not exist
-          // yet.
-          if (sTestName != "")
+          if (sr.EndOfStream)
+            break;
+
+          // Indented lines and spaces around an operator are allowed.
+          S = sr.ReadLine().Trim();
+          if (S == "")
+            continue;
+
+          if (S.Contains("//"))
           {
-            if (TestQueue.Comments != "")
+            // Comment lines before the first [section] are ignored, because no section is open
+            // yet.
+            if (sTestName != "")
             {
-              TestQueue.Comments += " ...\n";
+              if (TestQueue.Comments != "")
+              {
+                TestQueue.Comments += " ...\n";
+              }
+              TestQueue.Comments += S.TrimStart(new char[] { '/' });
             }
-            TestQueue.Comments += S.TrimStart(new char[] { '/' });
           }
-        }
-        else if (S.Contains("["))
-        {
-          if (sTestName != "")
+          else if (S.Contains("["))
           {
-            // A repeated section name makes Dictionary.Add throw.
-            TESTs.Add(sTestName, TestQueue);
+            if (sTestName != "")
+            {
+              // A repeated section name makes Dictionary.Add throw.
+              TESTs.Add(sTestName, TestQueue);
+            }
+            TestQueue = new Script();
+            sTestName = S.TrimStart(new char[] { '[' });
+            sTestName = sTestName.TrimEnd(new char[] { ']' });
           }
-          TestQueue = new Script();
-          sTestName = S.TrimStart(new char[] { '[' });
-          sTestName = sTestName.TrimEnd(new char[] { ']' });
-        }
-        else if (S.Contains("="))
-        {
-          PicTest PT          = new PicTest();
-            PT.Mode             = PicTest.Modes.FileWrite;
-          string[] TempA      = new string[2];
-            TempA               = S.Split(new char[] { '=' });
-            PT.SFRAddr          = TempA[0];
-            PT.SFRValue         = TempA[1];
-          // A known SFR name is replaced by its address; otherwise the text is kept and resolved
-          // again, or rejected, when the script runs.
-          if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+          else if (S.Contains("="))
           {
-            SFRList.SFRs.TryGetValue(TempA[0], out PT.SFRAddr);
+            PicTest PT          = new PicTest();
+              PT.Mode             = PicTest.Modes.FileWrite;
+            string[] TempA      = new string[2];
+              TempA               = S.Split(new char[] { '=' });
+              PT.SFRAddr          = TempA[0].Trim();
+              PT.SFRValue         = TempA[1].Trim();
+            // A known SFR name is replaced by its address; otherwise the text is kept and resolved
+            // again, or rejected, when the script runs.
+            if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+            {
+              SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
+            }
+            TestQueue.Tests.Add(PT);
           }
-          TestQueue.Tests.Add(PT);
-        }
 
         
-          else if (S.Contains("&"))
-          {
-              PicTest PT = new PicTest();
-              PT.Mode = PicTest.Modes.FileAND;
-              string[]    TempA      = new string[2];
-              TempA = S.Split(new char[] { '&' });
-              PT.SFRAddr = TempA[0];
-              PT.SFRValue = TempA[1];
-              if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-              {
-                  SFRList.SFRs.TryGetValue(TempA[0], out PT.SFRAddr);
-              }
-              TestQueue.Tests.Add(PT);
-          }
+            else if (S.Contains("&"))
+            {
+                PicTest PT = new PicTest();
+                PT.Mode = PicTest.Modes.FileAND;
+                string[]    TempA      = new string[2];
+                TempA = S.Split(new char[] { '&' });
+                PT.SFRAddr = TempA[0].Trim();
+                PT.SFRValue = TempA[1].Trim();
+                if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                {
+                    SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
+                }
+                TestQueue.Tests.Add(PT);
+            }
           
       
-          else if (S.Contains("|"))
-          {
-              PicTest PT = new PicTest();
-              PT.Mode = PicTest.Modes.FileOR;
-              string[] TempA = new string[2];
-              TempA = S.Split(new char[] { '|' });
-              PT.SFRAddr = TempA[0];
-              PT.SFRValue = TempA[1];
-              if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-              {
-                  SFRList.SFRs.TryGetValue(TempA[0], out PT.SFRAddr);
-              }
-              TestQueue.Tests.Add(PT);
-          }
+            else if (S.Contains("|"))
+            {
+                PicTest PT = new PicTest();
+                PT.Mode = PicTest.Modes.FileOR;
+                string[] TempA = new string[2];
+                TempA = S.Split(new char[] { '|' });
+                PT.SFRAddr = TempA[0].Trim();
+                PT.SFRValue = TempA[1].Trim();
+                if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                {
+                    SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
+                }
+                TestQueue.Tests.Add(PT);
+            }
       
-          else if (S.Contains("^"))
-          {
-              PicTest PT = new PicTest();
-              PT.Mode = PicTest.Modes.FileXOR;
-              string[] TempA = new string[2];
-              TempA = S.Split(new char[] { '^' });
-              PT.SFRAddr = TempA[0];
-              PT.SFRValue = TempA[1];
-              if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-              {
-                  SFRList.SFRs.TryGetValue(TempA[0], out PT.SFRAddr);
-              }
-              TestQueue.Tests.Add(PT);
-          }
+            else if (S.Contains("^"))
+            {
+                PicTest PT = new PicTest();
+                PT.Mode = PicTest.Modes.FileXOR;
+                string[] TempA = new string[2];
+                TempA = S.Split(new char[] { '^' });
+                PT.SFRAddr = TempA[0].Trim();
+                PT.SFRValue = TempA[1].Trim();
+                if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                {
+                    SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
+                }
+                TestQueue.Tests.Add(PT);
+            }
           
           
-        else if (S.Contains("TEST"))
-        {
-          PicTest PT = new PicTest();
-            PT.Mode = PicTest.Modes.Test;
-          // Text after the keyword's fixed position becomes the argument, so "TEST 5" yields " 5"
-          // and the keyword must start the line.
-          string TempS = S.Substring(4);
-            PT.SFRValue = TempS;
-          TestQueue.Tests.Add(PT);
-        }
-        else if (S.Contains("DELAY"))
-        {
-          PicTest PT = new PicTest();
-            PT.Mode = PicTest.Modes.Delay;
-            PT.SFRValue = S.Substring(6);
-          TestQueue.Tests.Add(PT);
-        }
-        else if (S.Contains("BREAK"))
-        {
-          PicTest PT = new PicTest();
-            PT.Mode = PicTest.Modes.Break;
-            PT.SFRValue = S.Substring(6);
-          TestQueue.Tests.Add(PT);
-        }
-        else if (S.Contains("END REPEAT"))
-        {
-          PicTest PT = new PicTest();
-            PT.Mode = PicTest.Modes.EndRepeat;
-          TestQueue.Tests.Add(PT);
-        }
-        else if (S.Contains("REPEAT"))
-        {
-          PicTest PT      = new PicTest();
-            PT.Mode         = PicTest.Modes.Repeat;
-            PT.SFRValue     = S.Substring(7);
-          TestQueue.Tests.Add(PT);
-        }
-        else //direct SFR read
-        {
-          PicTest PT      = new PicTest();
-            PT.Mode         = PicTest.Modes.FileRead;
-            PT.SFRAddr      = S;
-          if (SFRList.SFRs.ContainsKey(S))
+          else if (S.Contains("TEST"))
           {
-            SFRList.SFRs.TryGetValue(S, out PT.SFRAddr);
+            PicTest PT = new PicTest();
+              PT.Mode = PicTest.Modes.Test;
+            // Text after the keyword's fixed position becomes the argument, so "TEST 5" yields " 5"
+            // and the keyword must start the line, after any indentation.
+            string TempS = S.Substring(4);
+              PT.SFRValue = TempS;
+            TestQueue.Tests.Add(PT);
           }
-          TestQueue.Tests.Add(PT);
+          else if (S.Contains("DELAY"))
+          {
+            PicTest PT = new PicTest();
+              PT.Mode = PicTest.Modes.Delay;
+              PT.SFRValue = S.Substring(6);
+            TestQueue.Tests.Add(PT);
+          }
+          else if (S.Contains("BREAK"))
+          {
+            PicTest PT = new PicTest();
+              PT.Mode = PicTest.Modes.Break;
+              PT.SFRValue = S.Substring(6);
+            TestQueue.Tests.Add(PT);
+          }
+          else if (S.Contains("END REPEAT"))
+          {
+            PicTest PT = new PicTest();
+              PT.Mode = PicTest.Modes.EndRepeat;
+            TestQueue.Tests.Add(PT);
+          }
+          else if (S.Contains("REPEAT"))
+          {
+            PicTest PT      = new PicTest();
+              PT.Mode         = PicTest.Modes.Repeat;
+              PT.SFRValue     = S.Substring(7);
+            TestQueue.Tests.Add(PT);
+          }
+          else //direct SFR read
+          {
+            PicTest PT      = new PicTest();
+              PT.Mode         = PicTest.Modes.FileRead;
+              PT.SFRAddr      = S;
+            if (SFRList.SFRs.ContainsKey(S))
+            {
+              SFRList.SFRs.TryGetValue(S, out PT.SFRAddr);
+            }
+            TestQueue.Tests.Add(PT);
+          }
         }
+        // The last section is stored here because only a new "[" line stores the one before it.
+        if (sTestName != "")
+        {
+          TESTs.Add(sTestName, TestQueue);
+          LoadState = true;
+        }
+        else
+        {
+            LoadState = false;
+            ErrorMsg = "Empty list";
+        }
+        return LoadState;
       }
-      // The last section is stored here because only a new "[" line stores the one before it.
-      if (sTestName != "")
+      finally
       {
-        TESTs.Add(sTestName, TestQueue);
-        LoadState = true;
+        sr.Close();
       }
-      else
-      {
-          LoadState = false;
-          ErrorMsg = "Empty list";
-      }
-      sr.Close();
-      return LoadState;
     }
 
     #region Functions to get list of available TestScripts
@@ -352,9 +362,9 @@ namespace PicCommDll
                         // 1 adds no extra passes.
                         LoopCount = Int32.Parse(PT.SFRValue)-1;
                         CopySubList(PTL.Tests.GetRange(i, PTL.Tests.Count - i), SubPTL.Tests);
-                        // The nested result is ignored, so a failure inside a repeat block does
+                        // A failure inside a repeat block is reported through Response; it does
                         // not stop the outer script.
-                        ExecuteScript(SP, SubPTL, LoopCount);
+                        if (!ExecuteScript(SP, SubPTL, LoopCount)) Response = false;
                         SubPTL.Tests.Clear();
                     }
                     else

@@ -734,14 +734,13 @@ namespace PicMcuCommIV
 
             if (NewLocation >= 0)
             {
-                // The target is cast to the sender's type, so the list must hold only one kind of
-                // control, or the cast throws.
-                if (sender is System.Windows.Forms.TextBox)
+                // The target is cast to its own type, so the list may mix both kinds of control.
+                if (objList[NewLocation] is System.Windows.Forms.TextBox)
                 {
                     ((TextBox)objList[NewLocation]).Focus();
                 }
 
-                if (sender is System.Windows.Forms.ComboBox)
+                if (objList[NewLocation] is System.Windows.Forms.ComboBox)
                 {
                     ((ComboBox)objList[NewLocation]).Focus();
                 }
@@ -1339,15 +1338,18 @@ namespace PicMcuCommIV
             }
             set
             {
-                // The empty string clears the item text but leaves any previous MenuFile in place,
-                // so clicking can still load it.
+                // The empty string clears the item text and the file, so a click on the blank
+                // item is ignored.
                 if (value != "")
                 {
                     MenuFile = new System.IO.FileInfo(value);
                     MenuItem.Text = MenuFile.FullName;
                 }
                 else
+                {
+                    MenuFile = null;
                     MenuItem.Text = "";
+                }
             }
         }
     }

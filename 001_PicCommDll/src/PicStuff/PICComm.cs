@@ -81,8 +81,9 @@ namespace PicStuff
         B = (byte)c;
         if (!SendChar(B))
         {
-          // A failed echo only stops sending; the prompt check below still decides the result.
-          break;
+          // A failed echo ends the read, with the send error text kept in ErrorMsg.
+          Data = "";
+          return false;
         }
       }
       Data = "";

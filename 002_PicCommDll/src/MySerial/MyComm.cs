@@ -45,22 +45,26 @@ namespace MySerial
         //opens the port
         public bool OpenComm()
         {
+            // The settings are inside the try: on a port that is already open the first one
+            // throws, and the call returns false with the port left as it was.
+            try
+            {
+                SPort.ReadBufferSize = 100;
+                SPort.WriteBufferSize = 100;
+                SPort.BaudRate = int.Parse(_BaudRate);
+                SPort.PortName = _CommPort;
+                // The 600 ms timeouts bound each ReadByte. That is how the ReceiveChar loops end
+                // when the device stays silent.
+                SPort.WriteTimeout = 600;
+                SPort.ReadTimeout = 600;
+                SPort.Parity = Parity.None;
+                SPort.RtsEnable = false;
+                SPort.DtrEnable = false;
+                SPort.StopBits = StopBits.One;
+                SPort.DataBits = 8;
 
-            SPort.ReadBufferSize = 100;
-            SPort.WriteBufferSize = 100;
-            SPort.BaudRate = int.Parse(_BaudRate);
-            SPort.PortName = _CommPort;
-            // The 600 ms timeouts bound each ReadByte. That is how the ReceiveChar loops end when
-            // the device stays silent.
-            SPort.WriteTimeout = 600;
-            SPort.ReadTimeout = 600;
-            SPort.Parity = Parity.None;
-            SPort.RtsEnable = false;
-            SPort.DtrEnable = false;
-            SPort.StopBits = StopBits.One;
-            SPort.DataBits = 8;
-
-            try { SPort.Open(); }
+                SPort.Open();
+            }
             catch (Exception E) 
             {
                 ErrorMsg = E.Message;
@@ -215,9 +219,8 @@ namespace MySerial
                 newtemp = (byte)tempc;
                 if (!(SendChar(newtemp)))
                 {
-                    // When a send fails, the code still waits for a prompt. Without a '>' it
-                    // returns false, and the send error text is replaced.
-                    break;  //Can't send so quit
+                    // The send error text is kept in ErrorMsg.
+                    return false;  //Can't send so quit
                 }
             }
             if (ReceiveChar(out temp))

@@ -51,9 +51,17 @@ namespace PicCommDll
             if (!SP1.Calibrate(CalChar))
             {
                 _error = "Serial port did not accept first calibration character.";
+                SP1.CloseComm();
                 return false;
             }
-            return (RefreshAutoBaud());
+            // A port that fails the calibration or the test string is closed again, so a retry
+            // can open it.
+            if (!RefreshAutoBaud())
+            {
+                SP1.CloseComm();
+                return false;
+            }
+            return true;
         }
 
         /// <summary>
@@ -143,6 +151,7 @@ namespace PicCommDll
             foreach (string s in rk.GetValueNames())
                 if (s.Contains("Device"))  //Only contains values as '\DEVICE\VCP#'. s returns as '\Device\VCP#'
                     lPorts.Add((string)rk.GetValue(s));
+            rk.Close();
             PortNames = new string[lPorts.Count];
             lPorts.CopyTo(PortNames);
         }

@@ -79,276 +79,287 @@ namespace PicCommDll
 
             TESTs.Clear();
             LoadState = false;
+            // Script lines before the first [name] header go into this queue, which is never added.
+            TestQueue = new Script();
 
-            string InputLine;
-            string ScriptName = "";
-            while (!sr.EndOfStream)
+            // The reader is closed however the load ends, an exception included.
+            try
             {
-                InputLine = sr.ReadLine();
-                if (InputLine == "") continue; //ignore blank lines
-
-                // The comment check runs before the command checks, so a comment's text can never
-                // be taken as an operator or keyword.
-                if (InputLine.Contains("//")) //handle comments
+                string InputLine;
+                string ScriptName = "";
+                while (!sr.EndOfStream)
                 {
-                    if (InputLine.StartsWith("//")) //entire line is a comment - record it
+                    // Lines may be indented and operators may stand between spaces, as in the
+                    // sample above.
+                    InputLine = sr.ReadLine().Trim();
+                    if (InputLine == "") continue; //ignore blank lines
+
+                    // The comment check runs before the command checks, so a comment's text can never
+                    // be taken as an operator or keyword.
+                    if (InputLine.Contains("//")) //handle comments
                     {
-                        // Comment lines before the first [name] header are dropped, because no
-                        // script exists yet to hold them.
-                        if (ScriptName != "") //only records quarantee for defined segments
+                        if (InputLine.StartsWith("//")) //entire line is a comment - record it
                         {
-                            // Each comment after the first is joined with " ...\n", and
-                            // GetComments splits on '\n', so every line comes back with a trailing
-                            // " ...".
-                            if (TestQueue.Comments != "") TestQueue.Comments += " ...\n";
-                            TestQueue.Comments += InputLine.TrimStart("//".ToCharArray());
+                            // Comment lines before the first [name] header are dropped, because no
+                            // script exists yet to hold them.
+                            if (ScriptName != "") //only records quarantee for defined segments
+                            {
+                                // Each comment after the first is joined with " ...\n", and
+                                // GetComments splits on '\n', so every line comes back with a trailing
+                                // " ...".
+                                if (TestQueue.Comments != "") TestQueue.Comments += " ...\n";
+                                TestQueue.Comments += InputLine.TrimStart("//".ToCharArray());
+                            }
+                            continue;
                         }
+                        // Only the text before the first "//" is kept, and trailing slashes, spaces
+                        // and tabs are trimmed from it.
+                        int p = InputLine.IndexOf("//");
+                        string ValidLine = InputLine.Substring(0,p);
+                        InputLine = ValidLine.TrimEnd("/ \t".ToCharArray());
+                    }
+
+                    // Any line holding '[' starts a new script, so '[' cannot appear inside a command.
+                    // A line "[]" gives an empty name, which closes the current script without opening
+                    // one.
+                    if (InputLine.Contains("[")) //find the start of another script
+                    {
+                        // The previous script is stored only when its name was not empty. Commands
+                        // after a "[]" still go into the last queue, but that queue is never added.
+                        if (ScriptName != "") //keep the previous script
+                        {
+                            TESTs.Add(ScriptName, TestQueue);
+                        }
+
+                        //get the new script's name
+                        ScriptName = InputLine.TrimStart("[".ToCharArray()); //drop the '['
+                        // Only the outer brackets are trimmed. Spaces inside stay in the key, so "[ A
+                        // ]" and "[A]" are two different names.
+                        ScriptName = ScriptName.TrimEnd("]".ToCharArray()); //drop the ']'
+
+                        //test for duplicate
+                        if (TESTs.ContainsKey(ScriptName)) //a duplicate aborts the load
+                        {
+                            ErrorMsg = "Load Aborted. Duplicate test name:" + ScriptName;
+                            TESTs.Clear();
+                            LoadState = false;
+                            sr.Close();
+                            return false;
+                        }
+
+                        //prepare for a new script
+                        TestQueue = new Script(); 
                         continue;
                     }
-                    // Only the text before the first "//" is kept, and trailing slashes, spaces
-                    // and tabs are trimmed from it.
-                    int p = InputLine.IndexOf("//");
-                    string ValidLine = InputLine.Substring(0,p);
-                    InputLine = ValidLine.TrimEnd("/ \t".ToCharArray());
-                }
 
-                // Any line holding '[' starts a new script, so '[' cannot appear inside a command.
-                // A line "[]" gives an empty name, which closes the current script without opening
-                // one.
-                if (InputLine.Contains("[")) //find the start of another script
-                {
-                    // The previous script is stored only when its name was not empty. Commands
-                    // after a "[]" still go into the last queue, but that queue is never added.
-                    if (ScriptName != "") //keep the previous script
+                    //BELOW HERE WE ARE INTO SCRIPT LINES
+                    String[] LineArray = new String[2];
+                    PicTest PT;
+
+                    //test for write
+                    if (InputLine.Contains("=")) //Normal Write
                     {
-                        TESTs.Add(ScriptName, TestQueue);
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.FileWrite; //set its mode
+
+                        //parse the line
+                        LineArray = InputLine.Split("=".ToCharArray());
+                        PT.SFRAddr = LineArray[0].Trim();
+                        PT.SFRValue = LineArray[1].Trim();
+
+                        //translate SFR name
+                        if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                            SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
+
+                        TestQueue.Tests.Add(PT); //add to Script queue
+                        continue;
                     }
 
-                    //get the new script's name
-                    ScriptName = InputLine.TrimStart("[".ToCharArray()); //drop the '['
-                    // Only the outer brackets are trimmed. Spaces inside stay in the key, so "[ A
-                    // ]" and "[A]" are two different names.
-                    ScriptName = ScriptName.TrimEnd("]".ToCharArray()); //drop the ']'
-
-                    //test for duplicate
-                    if (TESTs.ContainsKey(ScriptName)) //a duplicate aborts the load
+                    //test for write-and
+                    if (InputLine.Contains("&")) //Write-And
                     {
-                        ErrorMsg = "Load Aborted. Duplicate test name:" + ScriptName;
-                        TESTs.Clear();
-                        LoadState = false;
-                        sr.Close();
-                        return false;
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.FileAND; //set its mode
+
+                        //parse the line
+                        LineArray = InputLine.Split("&".ToCharArray());
+                        PT.SFRAddr = LineArray[0].Trim();
+                        PT.SFRValue = LineArray[1].Trim();
+
+                        //translate SFR name
+                        if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                            SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
+
+                        TestQueue.Tests.Add(PT);
+                        continue;
                     }
 
-                    //prepare for a new script
-                    TestQueue = new Script(); 
-                    continue;
-                }
+                    //test for write-or
+                    if (InputLine.Contains("|")) //Write-OR
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.FileOR; //set its mode
 
-                //BELOW HERE WE ARE INTO SCRIPT LINES
-                String[] LineArray = new String[2];
-                PicTest PT;
+                        //parse the line
+                        LineArray = InputLine.Split("|".ToCharArray());
+                        PT.SFRAddr = LineArray[0].Trim();
+                        PT.SFRValue = LineArray[1].Trim();
 
-                //test for write
-                if (InputLine.Contains("=")) //Normal Write
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.FileWrite; //set its mode
+                        //translate SFR name
+                        if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                            SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
 
-                    //parse the line
-                    LineArray = InputLine.Split("=".ToCharArray());
-                    PT.SFRAddr = LineArray[0];
-                    PT.SFRValue = LineArray[1];
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
 
-                    //translate SFR name
-                    if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-                        SFRList.SFRs.TryGetValue(LineArray[0], out PT.SFRAddr);
+                    //test for write-xor
+                    if (InputLine.Contains("^")) //Write-XOR
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.FileXOR; //set its mode
 
-                    TestQueue.Tests.Add(PT); //add to Script queue
-                    continue;
-                }
+                        //parse the line
+                        LineArray = InputLine.Split("^".ToCharArray());
+                        PT.SFRAddr = LineArray[0].Trim();
+                        PT.SFRValue = LineArray[1].Trim();
 
-                //test for write-and
-                if (InputLine.Contains("&")) //Write-And
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.FileAND; //set its mode
+                        //translate SFR name
+                        if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                            SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
 
-                    //parse the line
-                    LineArray = InputLine.Split("&".ToCharArray());
-                    PT.SFRAddr = LineArray[0];
-                    PT.SFRValue = LineArray[1];
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
 
-                    //translate SFR name
-                    if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-                        SFRList.SFRs.TryGetValue(LineArray[0], out PT.SFRAddr);
+                    //test for write-add
+                    if (InputLine.Contains("+")) //Write-ADD
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.FileADD; //set its mode
 
-                    TestQueue.Tests.Add(PT);
-                    continue;
-                }
+                        //parse the line
+                        LineArray = InputLine.Split("+".ToCharArray());
+                        PT.SFRAddr = LineArray[0].Trim();
+                        PT.SFRValue = LineArray[1].Trim();
 
-                //test for write-or
-                if (InputLine.Contains("|")) //Write-OR
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.FileOR; //set its mode
+                        //translate SFR name
+                        if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
+                            SFRList.SFRs.TryGetValue(PT.SFRAddr, out PT.SFRAddr);
 
-                    //parse the line
-                    LineArray = InputLine.Split("|".ToCharArray());
-                    PT.SFRAddr = LineArray[0];
-                    PT.SFRValue = LineArray[1];
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
 
-                    //translate SFR name
-                    if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-                        SFRList.SFRs.TryGetValue(LineArray[0], out PT.SFRAddr);
+                    //test for test-no-handshake
+                    if (InputLine.Contains("TEST"))
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.Test; //set its mode
 
-                    TestQueue.Tests.Add(PT);
-                    continue;
-                }
+                        //parse the line
+                        string T = InputLine.Substring(4); //delete the "test"
+                        PT.SFRValue = T;
 
-                //test for write-xor
-                if (InputLine.Contains("^")) //Write-XOR
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.FileXOR; //set its mode
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
 
-                    //parse the line
-                    LineArray = InputLine.Split("^".ToCharArray());
-                    PT.SFRAddr = LineArray[0];
-                    PT.SFRValue = LineArray[1];
+                    if (InputLine.Contains("tEST"))
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.test; //set its mode
 
-                    //translate SFR name
-                    if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-                        SFRList.SFRs.TryGetValue(LineArray[0], out PT.SFRAddr);
+                        //parse the line
+                        string T = InputLine.Substring(4); //delete the "tEST"
+                        PT.SFRValue = T;
 
-                    TestQueue.Tests.Add(PT);
-                    continue;
-                }
-
-                //test for write-add
-                if (InputLine.Contains("+")) //Write-ADD
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.FileADD; //set its mode
-
-                    //parse the line
-                    LineArray = InputLine.Split("+".ToCharArray());
-                    PT.SFRAddr = LineArray[0];
-                    PT.SFRValue = LineArray[1];
-
-                    //translate SFR name
-                    if (SFRList.SFRs.ContainsKey(PT.SFRAddr))
-                        SFRList.SFRs.TryGetValue(LineArray[0], out PT.SFRAddr);
-
-                    TestQueue.Tests.Add(PT);
-                    continue;
-                }
-
-                //test for test-no-handshake
-                if (InputLine.Contains("TEST"))
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.Test; //set its mode
-
-                    //parse the line
-                    string T = InputLine.Substring(4); //delete the "test"
-                    PT.SFRValue = T;
-
-                    TestQueue.Tests.Add(PT);
-                    continue;
-                }
-
-                if (InputLine.Contains("tEST"))
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.test; //set its mode
-
-                    //parse the line
-                    string T = InputLine.Substring(4); //delete the "tEST"
-                    PT.SFRValue = T;
-
-                    TestQueue.Tests.Add(PT);
-                    continue;
-                }
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
 
                 
-                //test for DELAY
-                if (InputLine.Contains("DELAY"))
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.Delay; //set its mode
+                    //test for DELAY
+                    if (InputLine.Contains("DELAY"))
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.Delay; //set its mode
 
-                    //parse the line
-                    PT.SFRValue = InputLine.Substring(6); //drop the "DELAY";
+                        //parse the line
+                        PT.SFRValue = InputLine.Substring(6); //drop the "DELAY";
+
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
+
+                    //test for BREAK
+                    if (InputLine.Contains("BREAK"))
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.Break; //set its mode
+
+                        //parse the line
+                        PT.SFRValue = InputLine.Substring(6); //drop "BREAK"
+
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
+
+                    //test for END OF REPEAT SECTION
+                    if (InputLine.Contains("END REPEAT"))
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.EndRepeat; //set its mode
+
+                        //keep instruction
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
+
+                    //test for REPEAT
+                    if (InputLine.Contains("REPEAT"))
+                    {
+                        PT = new PicTest(); //make a PICTest rec
+                        PT.Mode = PicTest.Modes.Repeat; //set its mode
+
+                        //parse the line
+                        PT.SFRValue = InputLine.Substring(7); //drop the "REPEAT"
+
+                        TestQueue.Tests.Add(PT);
+                        continue;
+                    }
+
+                    //LAST OF ALL, TEST FOR A READ DUT
+                    PT = new PicTest(); //make a PICTest rec
+                    PT.Mode = PicTest.Modes.FileRead; //set its mode
+                    PT.SFRAddr = InputLine;
+
+                    //translate SFR
+                    if (SFRList.SFRs.ContainsKey(InputLine))
+                        SFRList.SFRs.TryGetValue(InputLine, out PT.SFRAddr);
 
                     TestQueue.Tests.Add(PT);
-                    continue;
                 }
 
-                //test for BREAK
-                if (InputLine.Contains("BREAK"))
+                //record the last script
+                if (ScriptName != "")
+                    TESTs.Add(ScriptName, TestQueue);
+                // A file with no named script is reported as a failed load.
+                if (TESTs.Count > 0)
                 {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.Break; //set its mode
-
-                    //parse the line
-                    PT.SFRValue = InputLine.Substring(6); //drop "BREAK"
-
-                    TestQueue.Tests.Add(PT);
-                    continue;
+                    LoadState = true;
                 }
-
-                //test for END OF REPEAT SECTION
-                if (InputLine.Contains("END REPEAT"))
+                else
                 {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.EndRepeat; //set its mode
-
-                    //keep instruction
-                    TestQueue.Tests.Add(PT);
-                    continue;
+                    LoadState = false;
+                    ErrorMsg = "Empty list";
                 }
-
-                //test for REPEAT
-                if (InputLine.Contains("REPEAT"))
-                {
-                    PT = new PicTest(); //make a PICTest rec
-                    PT.Mode = PicTest.Modes.Repeat; //set its mode
-
-                    //parse the line
-                    PT.SFRValue = InputLine.Substring(7); //drop the "REPEAT"
-
-                    TestQueue.Tests.Add(PT);
-                    continue;
-                }
-
-                //LAST OF ALL, TEST FOR A READ DUT
-                PT = new PicTest(); //make a PICTest rec
-                PT.Mode = PicTest.Modes.FileRead; //set its mode
-                PT.SFRAddr = InputLine;
-
-                //translate SFR
-                if (SFRList.SFRs.ContainsKey(InputLine))
-                    SFRList.SFRs.TryGetValue(InputLine, out PT.SFRAddr);
-
-                TestQueue.Tests.Add(PT);
+                return LoadState;
             }
-
-            //record the last script
-            if (ScriptName != "")
-                TESTs.Add(ScriptName, TestQueue);
-            // A file with no named script is reported as a failed load.
-            if (TESTs.Count > 0)
+            finally
             {
-                LoadState = true;
+                sr.Close();
             }
-            else
-            {
-                LoadState = false;
-                ErrorMsg = "Empty list";
-            }
-            sr.Close();
-            return LoadState;
         }
         /// <summary>
         /// Returns a single text string of all the Test Script names loaded.  (Comma delimited)
@@ -507,9 +518,9 @@ namespace PicCommDll
                         // body runs twice here and once inline, three times in all.
                         int numRep = int.Parse(PT.SFRValue) - 1;
                         CopySubList(PTL.Tests.GetRange(i, PTL.Tests.Count - i), SubPTL.Tests);
-                        // The result of the nested run is ignored. A failure inside a repeated
-                        // block stops only that block and does not change Ok.
-                        ExecuteScript(SP, SubPTL, numRep);
+                        // A failure inside a repeated block stops only that block, and is
+                        // reported through Ok.
+                        if (!ExecuteScript(SP, SubPTL, numRep)) Ok = false;
                         SubPTL.Tests.Clear();
                     }
 

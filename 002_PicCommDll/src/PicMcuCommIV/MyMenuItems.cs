@@ -57,14 +57,18 @@ namespace PicMcuCommIV
         {
             set
             {
-                // An empty path only clears the text and keeps the old MenuFile, so a click still
-                // opens the previous file.
+                // An empty path clears the text and the file, so a click on the blank item is
+                // ignored.
                 if (value != "")
                 {
 					MenuFile = new FileInfo(value);
                     MenuItem.Text = MenuFile.FullName;
                 }
-                else MenuItem.Text = "";
+                else
+                {
+                    MenuFile = null;
+                    MenuItem.Text = "";
+                }
             }
 
 

@@ -530,10 +530,9 @@ namespace PicMcuCommIV
             }
             if (!(newindx < 0))
             {
-                // The target is cast to the sender's type, so focus only moves when the next
-                // control is the same kind; otherwise the cast gives null and throws.
-                if (sender is TextBox) (objList[newindx] as TextBox).Focus();
-                if (sender is ComboBox) (objList[newindx] as ComboBox).Focus();
+                // The target is cast to its own type, so the list may mix both kinds.
+                if (objList[newindx] is TextBox) (objList[newindx] as TextBox).Focus();
+                if (objList[newindx] is ComboBox) (objList[newindx] as ComboBox).Focus();
             }
         }
     } // End of the ObjectFocusMovement class

@@ -243,7 +243,6 @@ namespace PicMcuCommIV
             if (!GlobalDUT.Global_SP.OpenCommPort(cbBaud.Text, cbPorts.Text))
             {
                 MessageBox.Show(GlobalDUT.Global_SP.ErrorMsg);
-                GlobalDUT.Global_SP.CloseCommPort();
                 return;
             }
             btnOpen.Text = "Close";

@@ -90,7 +90,8 @@ namespace PicStuff
                 newtemp = (byte)tempc;
                 if (!SendChar(newtemp))
                 {
-                    break;  //Can't send so quit
+                    Data = "";
+                    return false;  //Can't send so quit
                 }
             }
             Data = "";
