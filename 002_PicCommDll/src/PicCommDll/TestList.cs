@@ -143,7 +143,6 @@ namespace PicCommDll
                             ErrorMsg = "Load Aborted. Duplicate test name:" + ScriptName;
                             TESTs.Clear();
                             LoadState = false;
-                            sr.Close();
                             return false;
                         }
 
