@@ -1122,7 +1122,7 @@ namespace CLCDesignerII
             this.btnShowRegisters.TabIndex = 65;
             this.btnShowRegisters.Text = "Copy and Show";
             this.btnShowRegisters.UseVisualStyleBackColor = true;
-            this.btnShowRegisters.Click += new System.EventHandler(this.button1_Click);
+            this.btnShowRegisters.Click += new System.EventHandler(this.btnShowRegisters_Click);
             // 
             // tbGate2
             // 

@@ -160,7 +160,7 @@ namespace CLCDesignerII
         /// i-fields are not touched when the CLC or device changes, so Paste can copy one CLC's
         /// setup onto another.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnShowRegisters_Click(object sender, EventArgs e)
         {
    
             iCLCxGLS0 = CLCxGLS0.Value;

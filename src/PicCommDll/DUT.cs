@@ -123,15 +123,15 @@ namespace PicCommDll
         /// </summary>
         public string ReadCommPorts()
         {
-            string nuclearFamily = "";
+            string PortList = "";
             string[] Ports;
             ReadCommPorts(out Ports);
             foreach (string Port in Ports)
             {
-                if (nuclearFamily != "") nuclearFamily += ", ";
-                nuclearFamily += Port;
+                if (PortList != "") PortList += ", ";
+                PortList += Port;
             }
-            return nuclearFamily;
+            return PortList;
         }
         public void ReadCommPorts(out string[] PortNames)
         {

@@ -592,7 +592,7 @@ namespace PicMcuCommIV
         {
             Bits = BitList;
             foreach (BitControl b in BitList)
-                b.lblToggle.TextChanged += new EventHandler(rb1_CheckedChanged);
+                b.lblToggle.TextChanged += new EventHandler(lblToggle_TextChanged);
         }
 
         /// <summary>
@@ -600,7 +600,7 @@ namespace PicMcuCommIV
         /// </summary>
         /// <param name="sender">Holds the calling object address</param>
         /// <param name="e">Holds the event paramters</param>
-        private void rb1_CheckedChanged(object sender, EventArgs e)
+        private void lblToggle_TextChanged(object sender, EventArgs e)
         {
             if (SuppressBitInterrupts) return;
             if (PicCommDll.GlobalDUT.Global_SP.IsOpen)

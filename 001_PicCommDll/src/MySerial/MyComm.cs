@@ -102,7 +102,7 @@ namespace MySerial
     public bool SendChar(byte C)
     {
 
-      char dummyVar;
+      char rxc;
       byte[] BC = new Byte[1];
       BC[0] = C;
 
@@ -122,13 +122,13 @@ namespace MySerial
       }
       while (reads>0)
       {
-          if (!ReceiveChar(out dummyVar))
+          if (!ReceiveChar(out rxc))
           {
               ErrorMsg = "Echo not received";
               return false;
 
           }
-          if (C != dummyVar)
+          if (C != rxc)
           {
               ErrorMsg = "Echo not valid";
               return false;
@@ -165,18 +165,18 @@ namespace MySerial
     /// </summary>
     public bool SendBreak()
     {
-        long htime;
-        long ltime;
+        long Lowtime;
+        long Hightime;
         
         if (_BaudRate == "300")
         {
-            htime = 600;
-            ltime = 300;
+            Lowtime = 600;
+            Hightime = 300;
         }
         else
         {
-            htime = 125;
-            ltime = 50;
+            Lowtime = 125;
+            Hightime = 50;
         }
         try
             {
@@ -186,7 +186,7 @@ namespace MySerial
             {
                 return false;
             }
-            Wait(htime);
+            Wait(Lowtime);
             try
             {
                 SPort.BreakState = false;
@@ -195,7 +195,7 @@ namespace MySerial
             {
                 return false;
             }
-            Wait(ltime);
+            Wait(Hightime);
             return true;
 
     }

@@ -857,7 +857,7 @@ namespace PicMcuCommIV
             {
                 // Any label text change, whether by click or by code, raises a write unless bit
                 // interrupts are suppressed.
-                bc.lblToggle.TextChanged += new EventHandler(rb1_CheckedChanged);
+                bc.lblToggle.TextChanged += new EventHandler(lblToggle_TextChanged);
             }
         }
 
@@ -872,7 +872,7 @@ namespace PicMcuCommIV
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void rb1_CheckedChanged(object sender, EventArgs e)
+        void lblToggle_TextChanged(object sender, EventArgs e)
         {
             if (!SuppressBitInterrupts)
             {
