@@ -152,7 +152,7 @@ namespace PicCommDll
                     }
 
                     //BELOW HERE WE ARE INTO SCRIPT LINES
-                    String[] LineArray = new String[2];
+                    String[] LineArray;
                     PicTest PT;
 
                     //test for write

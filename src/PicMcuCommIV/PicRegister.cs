@@ -62,7 +62,7 @@ namespace PicMcuCommIV
         {
             // The bit box and slider constructors create no refresh mode label, so rfm stays null
             // for those registers.
-            tbData = tbData = new BitBox(this, BCx);
+            tbData = new BitBox(this, BCx);
             tbAddr = new AddrBox(TB1, this);
             cbxList = new MyComboBox(this, CBX);
         }
@@ -170,9 +170,9 @@ namespace PicMcuCommIV
         /// <param name="e">Holds the keyboard status</param>
         public void MyTb_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 27 is ESCAPE: the flag is cleared first so the leave handler discards the
-            // typed text and redraws the stored value.
-            if (e.KeyChar == 27)
+            // ESCAPE: the flag is cleared first so the leave handler discards the typed text and
+            // redraws the stored value.
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 KeyPressed = false;  // Keypress status false for ESCAPE
                 MyTb_Leave(sender, e);             
@@ -378,7 +378,7 @@ namespace PicMcuCommIV
             // With the port closed, the value is kept locally and reported as a success without
             // any write.
             if (PicCommDll.GlobalDUT.Global_SP.IsOpen)
-                if (!GlobalDUT.Global_SP.WriteDUT(PR.tbAddr.TB.Text.ToString(), MyStrings.IntToHex(Val, 2)))
+                if (!GlobalDUT.Global_SP.WriteDUT(PR.tbAddr.TB.Text, MyStrings.IntToHex(Val, 2)))
                 {
                     MessageBox.Show(GlobalDUT.Global_SP.ErrorMsg);
                     return false;
@@ -405,7 +405,7 @@ namespace PicMcuCommIV
             if (MyTb.KeyPressed)
                 if (PicCommDll.SFRList.IsLoaded)
                 {
-                    string sfr_name = PicCommDll.SFRList.AddrToSFRName(TB.Text.ToString());
+                    string sfr_name = PicCommDll.SFRList.AddrToSFRName(TB.Text);
                     PR.cbxList.CBox.Text = sfr_name;
                     // Change the tool tips for any bit boxes which exist, showing the new register name
                     if (PR.tbData is BitBox) (PR.tbData as BitBox).ShowBitNames(PR.tbData as BitBox);
@@ -471,10 +471,10 @@ namespace PicMcuCommIV
         {
             // The label is saved before the suppress check so ESCAPE in the combo box can restore
             // it even while change handling is suppressed.
-            LastLabel = CBox.Text.ToString ();
+            LastLabel = CBox.Text;
             if (SuppressChangeInterrupt) return;
             string addr_str = "";
-            if (PicCommDll.SFRList.SFRs.TryGetValue(((ComboBox)sender).Text.ToString(), out addr_str))
+            if (PicCommDll.SFRList.SFRs.TryGetValue(((ComboBox)sender).Text, out addr_str))
             {
                 // Go through the entire keypressed loop to write the current data to the target patric register
                 MyTb.KeyPressed = true;
@@ -626,7 +626,7 @@ namespace PicMcuCommIV
             byte data_holder = 0;
             foreach (BitControl b in Bits)
             {
-                if (b.BitVal == 1) data_holder = (byte)( (byte)data_holder | (byte)bindx);
+                if (b.BitVal == 1) data_holder = (byte)(data_holder | bindx);
                 bindx <<= 1;
             }
             
@@ -648,13 +648,12 @@ namespace PicMcuCommIV
         {
 
             byte bindx = 1;
-            int DataCopy = (int)Val;
             // Suppression stops each label change from writing a partial byte back to the target
             // while the bits are redrawn.
             SuppressBitInterrupts = true;
             foreach (BitControl b in Bits)
             {
-                if ((DataCopy & bindx) != 0) b.BitVal = 1;
+                if ((Val & bindx) != 0) b.BitVal = 1;
                 else b.BitVal = 0;
                 bindx <<= 1;
             }
@@ -670,7 +669,7 @@ namespace PicMcuCommIV
         public void ShowBitNames(BitBox BB)
         {
             ToolTip tt = null;
-            string RegName = PR.cbxList.CBox.Text.ToString();   // Get the current comboBox Name to pick up the bit names in it
+            string RegName = PR.cbxList.CBox.Text;   // Get the current comboBox Name to pick up the bit names in it
             // A Tag below 100 uses the main form's tooltip; a Tag of 100 or more selects the bit
             // register form whose Tag matches. If none matches, tt stays null.
             if (PR.Tag < 100) tt = frmPicMcuComm.toolTip1;  // Check the Data Tag to discover the target tool tip to change
@@ -743,7 +742,7 @@ namespace PicMcuCommIV
         {
 
             // Assigning a value outside the slider's minimum and maximum throws.
-            hsData.Value = (int)Val;
+            hsData.Value = Val;
             lblData.Text = MyStrings.IntToHex(Val,2);
             Application.DoEvents();
             
@@ -761,7 +760,7 @@ namespace PicMcuCommIV
         {
             // Parsing cannot fail here because IsValidEntry has already limited the text to 0 to
             // 255.
-            return (ushort.Parse(TB.Text.ToString()));
+            return (ushort.Parse(TB.Text));
         }
 
         public override bool IsValidEntry()
@@ -769,7 +768,7 @@ namespace PicMcuCommIV
             int num;
             try
             {
-                num = Int32.Parse(TB.Text.ToString());
+                num = Int32.Parse(TB.Text);
             }
             catch
             {

@@ -52,28 +52,28 @@ namespace PicStuff
         {
             // Register commands take the form "A" + address + operator + value + CR. The device
             // answers with the '>' prompt, which SendString checks.
-            string sToSend = "A" + Addr.ToString() + "=" + Data + CR;//ADDED 07/07/2007
+            string sToSend = "A" + Addr + "=" + Data + CR;//ADDED 07/07/2007
             return SendString(sToSend);
         }
 
         public bool OrPIC(string Addr, String Data)
         {
-            string sToSend = "A" + Addr.ToString() + "|" + Data + CR;//ADDED 07/07/2007
+            string sToSend = "A" + Addr + "|" + Data + CR;//ADDED 07/07/2007
             return SendString(sToSend);
         }
         public bool AndPIC(string Addr, String Data)
         {
-            string sToSend = "A" + Addr.ToString() + "&" + Data + CR;//ADDED 07/07/2007
+            string sToSend = "A" + Addr + "&" + Data + CR;//ADDED 07/07/2007
             return SendString(sToSend);
         }
         public bool XorPIC(string Addr, String Data)
         {
-            string sToSend = "A" + Addr.ToString() + "^" + Data + CR;//ADDED 07/07/2007
+            string sToSend = "A" + Addr + "^" + Data + CR;//ADDED 07/07/2007
             return SendString(sToSend);
         }
         public bool AddPIC(string Addr, String Data)
         {
-            string sToSend = "A" + Addr.ToString() + "+" + Data + CR;//ADDED 07/07/2007
+            string sToSend = "A" + Addr + "+" + Data + CR;//ADDED 07/07/2007
             return SendString(sToSend);
         }
 

@@ -10,7 +10,7 @@ namespace MySerial
     private string _BaudRate = "9600";
     private string _CommPort = "COM2";
 
-    public static char CR = (char)13;
+    public static char CR = '\r';
     /// <summary>
     /// Static, so every MyComm instance shares one physical port and one echo mode.
     /// </summary>

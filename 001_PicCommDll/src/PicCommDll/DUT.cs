@@ -25,7 +25,7 @@ namespace PicCommDll
       /// Default calibration byte, sent before the break so the device can measure the baud rate;
       /// the three-argument OpenCommPort replaces it.
       /// </summary>
-      private byte CalChar = (byte)63;
+      private byte CalChar = 63;
 
       private enum WriteOperator { EQU, AND, OR, XOR };
 

@@ -93,7 +93,7 @@ namespace PicCommDll
           {
             PicTest PT          = new PicTest();
               PT.Mode             = PicTest.Modes.FileWrite;
-            string[] TempA      = new string[2];
+            string[] TempA;
               TempA               = S.Split(new char[] { '=' });
               PT.SFRAddr          = TempA[0].Trim();
               PT.SFRValue         = TempA[1].Trim();
@@ -111,7 +111,7 @@ namespace PicCommDll
             {
                 PicTest PT = new PicTest();
                 PT.Mode = PicTest.Modes.FileAND;
-                string[]    TempA      = new string[2];
+                string[] TempA;
                 TempA = S.Split(new char[] { '&' });
                 PT.SFRAddr = TempA[0].Trim();
                 PT.SFRValue = TempA[1].Trim();
@@ -127,7 +127,7 @@ namespace PicCommDll
             {
                 PicTest PT = new PicTest();
                 PT.Mode = PicTest.Modes.FileOR;
-                string[] TempA = new string[2];
+                string[] TempA;
                 TempA = S.Split(new char[] { '|' });
                 PT.SFRAddr = TempA[0].Trim();
                 PT.SFRValue = TempA[1].Trim();
@@ -142,7 +142,7 @@ namespace PicCommDll
             {
                 PicTest PT = new PicTest();
                 PT.Mode = PicTest.Modes.FileXOR;
-                string[] TempA = new string[2];
+                string[] TempA;
                 TempA = S.Split(new char[] { '^' });
                 PT.SFRAddr = TempA[0].Trim();
                 PT.SFRValue = TempA[1].Trim();
@@ -395,14 +395,14 @@ namespace PicCommDll
         {
             if(PT.Mode == PicTest.Modes.EndRepeat)
             {
-                (ReqEndRep)--;
+                ReqEndRep--;
                 if(ReqEndRep==0)
                     break;
             }
             SubPTL.Add(PT);
             if(PT.Mode == PicTest.Modes.Repeat)
             {
-                (ReqEndRep)++;
+                ReqEndRep++;
             }
         }
     }

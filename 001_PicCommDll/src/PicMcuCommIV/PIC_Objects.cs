@@ -231,16 +231,16 @@ namespace PicMcuCommIV
         /// <param name="e"></param>
         public void MyTb_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is Escape: clearing KeyPressed before Leave makes Leave only redisplay the stored
-            // value, discarding the typed text.
-            if (e.KeyChar == 27)
+            // Escape: clearing KeyPressed before Leave makes Leave only redisplay the stored value,
+            // discarding the typed text.
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 KeyPressed = false;
                 MyTb_Leave(sender, e);
             }
-            else if (e.KeyChar == 13)
+            else if (e.KeyChar == '\r')
             {
-                // 13 is Enter: the key is swallowed so the TextBox does not beep or insert it, and
+                // Enter: the key is swallowed so the TextBox does not beep or insert it, and
                 // KeyPressed forces Leave to validate and apply the text.
                 e.KeyChar = '\0';
                 KeyPressed = true;
@@ -480,7 +480,7 @@ namespace PicMcuCommIV
             {
                 // The address is sent as the box text and the value as two hex digits, so only the
                 // low byte of Val is written.
-                if (GlobalDUT.Global_SP.WriteDUT(PR.tbAddr.TB.Text.ToString(), MyStrings.IntToHex(Val, 2)) == false)
+                if (GlobalDUT.Global_SP.WriteDUT(PR.tbAddr.TB.Text, MyStrings.IntToHex(Val, 2)) == false)
                 MessageBox.Show(GlobalDUT.Global_SP.ErrorMsg);
             }
         }
@@ -522,7 +522,7 @@ namespace PicMcuCommIV
             // inside MyTb_Leave when this is called.
             if (KeyPressed && SFRList.IsLoaded)
             {
-                string tmp = SFRList.AddrToSFRName(TB.Text.ToString());
+                string tmp = SFRList.AddrToSFRName(TB.Text);
                 PR.cbxList.CBox.Text = tmp;
 
                 // Bit-style registers also refresh their per-bit tooltips for the newly named
@@ -648,7 +648,7 @@ namespace PicMcuCommIV
         {
             // Captured before the suppression test, so Escape can restore the label even while
             // change handling is suppressed.
-            LastLabel= CBox.Text.ToString();
+            LastLabel= CBox.Text;
 
             if (SuppressChangeInterrupt)
                return;
@@ -656,7 +656,7 @@ namespace PicMcuCommIV
             string tmp = "";
 
             // A name not found in the dictionary leaves the address unchanged.
-            if (SFRList.SFRs.TryGetValue(((ComboBox)sender).Text.ToString(), out tmp))
+            if (SFRList.SFRs.TryGetValue(((ComboBox)sender).Text, out tmp))
             {
                 // KeyPressed is set so MyTb_Leave treats the loaded address text as a pending edit
                 // and applies it.
@@ -943,7 +943,7 @@ namespace PicMcuCommIV
         public void ShowBitNames(BitBox BB)
         {
             ToolTip tmpToolTip = null;
-            string tmp = PR.cbxList.CBox.Text.ToString();
+            string tmp = PR.cbxList.CBox.Text;
 
             // Tags below 100 use the main form's tooltip; others use the bit-register form whose
             // Tag matches. If none matches, tmpToolTip stays null and SetToolTip throws.
@@ -1067,7 +1067,7 @@ namespace PicMcuCommIV
         /// <returns>unsigned int</returns>
         public override UInt16 ConvertEDT()     // Overloaded to convert
         {
-            return UInt16.Parse(TB.Text.ToString());
+            return UInt16.Parse(TB.Text);
         }
 
         /// <summary>
@@ -1079,7 +1079,7 @@ namespace PicMcuCommIV
             try
             {
                 // Accepts only decimal 0..255; any parse failure is treated as invalid.
-                int tmp = Int32.Parse(TB.Text.ToString());
+                int tmp = Int32.Parse(TB.Text);
 
                 if (tmp > (int)0xff) 
                     return false;
@@ -1121,7 +1121,7 @@ namespace PicMcuCommIV
             e.KeyChar = ' ';
 
 
-            delta += (int)Val;
+            delta += Val;
 
             // Stepping stays within 0..255; e.g. '-' at 0 shows a message and leaves Val
             // unchanged.
